@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 
@@ -36,11 +35,11 @@ public class SceneManager : MonoBehaviour {
 	
 		LoadMainMenu ();
 		
-		PauseDialouge.resetGameEvent+=new Action(resetGameScene);
-		PauseDialouge.MainMenuEvent+=new Action(LoadMainMenu);
+		PauseDialouge.resetGameEvent+=resetGameScene;
+		PauseDialouge.MainMenuEvent+=LoadMainMenu;
 		
-		GameOverDialouge.resetGameEvent+=new Action(resetGameScene);
-		GameOverDialouge.MainMenuEvent+=new Action(LoadLevelSelection);
+		GameOverDialouge.resetGameEvent+=resetGameScene;
+		GameOverDialouge.MainMenuEvent+=LoadLevelSelection;
 	}
 	
 	// Update is called once per frame
