@@ -65,11 +65,8 @@ public class Utils  {
 	}
 	public static void makeMultiresObject(Transform obj){
 		
-		float temp1=obj.localScale.x;
-		float temp2=obj.localScale.y;
-		float result =temp1* 640.0f / 960.0f * Screen.width / Screen.height;
-		float result2 =temp2* 960.0f / 640.0f * Screen.width / Screen.height;
-		obj.localScale=new Vector3( result,obj.localScale.y,obj.localScale.z);
+		float scaleX = obj.localScale.x * 640.0f / 960.0f * Screen.width / Screen.height;
+		obj.localScale=new Vector3( scaleX,obj.localScale.y,obj.localScale.z);
 		
 			float position = obj.localPosition.x * 640.0f / 960.0f * Screen.width / Screen.height;
 			obj.localPosition = new Vector3(position,obj.localPosition.y,obj.localPosition.z);
@@ -77,22 +74,17 @@ public class Utils  {
 	}
 	public static float getMultiObjectX(Transform obj){
 		
-		float temp1=obj.localScale.x;
-		float result =temp1* 640.0f / 960.0f * Screen.width / Screen.height;
-		return result;
+		return obj.localScale.x * 640.0f / 960.0f * Screen.width / Screen.height;
 		
 	}
 	public static float getMultiObjectY(Transform obj){
 		
-		float temp2=obj.localScale.y;
-		float result =temp2* 960.0f / 640.0f * Screen.width / Screen.height;
-		return result;
+		return obj.localScale.y * 960.0f / 640.0f * Screen.width / Screen.height;
 		
 	}
 	public static float getMultiObjPosX(float x){
 		
-		float result =x* 640.0f / 960.0f * Screen.width / Screen.height;
-		return result;
+		return x * 640.0f / 960.0f * Screen.width / Screen.height;
 		
 	}
 	
