@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class Utils  {
 
-	public Utils ()
-	{
-	}
-	
 	//-------------------get percentage from screen width and height--------------------
 	public static float getX(float valX)
 	{
